@@ -22,8 +22,7 @@ public class Token_Browse : System.Web.UI.Page
                 }
                 if (HttpContext.Current.User.Identity.IsAuthenticated)
                 {
-                    FormsIdentity id;
-                    id = (FormsIdentity)User.Identity;
+                    FormsIdentity id = (FormsIdentity)User.Identity;
                     FormsAuthenticationTicket ticket = id.Ticket;
                     string UserDataEncrypted;
                     UserDataEncrypted = ticket.UserData;
