@@ -24,9 +24,7 @@ public class Token_Browse : System.Web.UI.Page
                 {
                     FormsIdentity id = (FormsIdentity)User.Identity;
                     FormsAuthenticationTicket ticket = id.Ticket;
-                    string UserDataEncrypted;
-                    UserDataEncrypted = ticket.UserData;
-                    URLMessage generic = new URLMessage(UserDataEncrypted);
+                    URLMessage generic = new URLMessage(ticket.UserData);
                     HiddenField hdfUserId = (HiddenField)this.Page.Master.FindControl("hdfUserId");
                     HiddenField hdfGUID = (HiddenField)this.Page.Master.FindControl("hdfGUID");
                     HiddenField hdfCustomer_ID = (HiddenField)this.Page.Master.FindControl("hdfCustomer_ID");
